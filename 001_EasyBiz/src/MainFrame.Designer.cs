@@ -348,6 +348,7 @@ namespace EasyBiz
             this.Name = "MainFrame";
             this.Text = "EasyBiz";
             this.Load += new System.EventHandler(this.MainFrame_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainFrame_FormClosed);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.m_TabControl.ResumeLayout(false);

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using EasyBiz.UI;
 using EasyBiz.Api.Base;
-using Sybevan.UI.Ext;
 using EasyBiz.Api.Plugin;
 
 namespace EasyBiz
@@ -27,7 +26,17 @@ namespace EasyBiz
         {
             // Plugins are loaded from the Plugins folder beside the executable.
             EBPluginMgr.Instance.Init(System.Windows.Forms.Application.StartupPath + "\\Plugins");
+            foreach (EBPluginInfo i_Plugin in EBPluginMgr.Instance.Plugins.Values)
+                if (i_Plugin.PluginInstance != null)
+                    i_Plugin.PluginInstance.OnAppStart();
         	m_RecentMgr.UpdateMenu(m_recentDocumentsMenuItem);
+        }
+
+        private void MainFrame_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            foreach (EBPluginInfo i_Plugin in EBPluginMgr.Instance.Plugins.Values)
+                if (i_Plugin.PluginInstance != null)
+                    i_Plugin.PluginInstance.OnAppClose();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -127,10 +136,13 @@ namespace EasyBiz
         private void OnNew(object sender, EventArgs e)
         {
             EBBase.Instance.Clear();
+            EBBase.Instance.BasePath = null;
+            ToUI();
         }
 
         private void m_TabControl_Selected(object sender, TabControlEventArgs e)
         {
+            FromUI();
             ToUI();
         }
 

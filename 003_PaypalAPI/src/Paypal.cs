@@ -19,6 +19,11 @@ namespace PaypalAPI
 
         const string m_Version = "51.0";
 
+        /// <summary>
+        /// The NVP endpoint that requests go to.
+        /// </summary>
+        public string APIUrl = m_APIUrl;
+
         string m_Username = "";
         string m_Password = "";
         string m_Signature = "";
@@ -35,9 +40,9 @@ namespace PaypalAPI
             Dictionary<string, string> l_Result = null;
             try
             {
-                // Requests always go to the live endpoint; the sandbox URL is declared but never
-                // chosen here.
-                HttpWebRequest l_Request = WebRequest.Create(m_APIUrl) as HttpWebRequest;
+                // Requests go to APIUrl, the live endpoint unless changed; the sandbox URL is
+                // declared but never chosen here.
+                HttpWebRequest l_Request = WebRequest.Create(APIUrl) as HttpWebRequest;
                 if (l_Request != null)
                 {
                     // Credential values are inserted without URL encoding, so characters such as
@@ -132,6 +137,10 @@ namespace PaypalAPI
 
                         l_Counter++;
                     }
+                }
+                else
+                {
+                    l_Result = null;
                 }
             }
             catch (System.Exception)

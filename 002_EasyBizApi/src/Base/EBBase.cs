@@ -352,6 +352,10 @@ namespace EasyBiz.Api.Base
 
         // Set only when the whole load succeeded.
         BasePath = new FileInfo(p_Path);
+
+        foreach (EBPluginInfo i_Plugin in EBPluginMgr.Instance.Plugins.Values)
+          if (i_Plugin.PluginInstance != null)
+            i_Plugin.PluginInstance.OnBaseLoad(this);
       }
       catch (System.Exception)
       {

@@ -64,14 +64,10 @@ namespace EasyBiz.Api.Reports
             foreach (Base.Transaction l_Trans in p_Base.Transactions)
             {
                 DateTime l_Today = DateTime.Now;
-                // Only the month is compared, not the year, so a transaction from a previous year
-                // lands in the slot of the same calendar month, for example March last year counts
-                // as this March.
-                int l_Diff = l_Today.Month - l_Trans.TransactionDate.Month;
-                if (l_Diff < 0)
-                {
-                    l_Diff += 12;
-                }
+                // Months back from the current one; only the twelve months that end with the
+                // current month have a slot, so March last year is not counted as this March.
+                int l_Diff = (l_Today.Year - l_Trans.TransactionDate.Year) * 12 + l_Today.Month - l_Trans.TransactionDate.Month;
+                bool l_InTrailing = l_Diff >= 0 && l_Diff < 12;
 
                 this.TotalNet += l_Trans.NetValue;
                 // Positive values count as billing and add their fees to charged; zero or negative
@@ -97,10 +93,13 @@ namespace EasyBiz.Api.Reports
                         PerProduct["Misc"] += l_Trans.Value;
                     }
 
-                    this.TrailingValues[11 - l_Diff].Billed += l_Trans.Value;
-                    this.TrailingValues[11 - l_Diff].Charged += l_Trans.Fees;
+                    if (l_InTrailing)
+                    {
+                        this.TrailingValues[11 - l_Diff].Billed += l_Trans.Value;
+                        this.TrailingValues[11 - l_Diff].Charged += l_Trans.Fees;
+                    }
                 }
-                else
+                else if (l_InTrailing)
                 {
                     this.TrailingValues[11 - l_Diff].Charged -= l_Trans.Value;
                 }
