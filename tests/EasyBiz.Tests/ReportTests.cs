@@ -42,7 +42,9 @@ public class ReportTests
             EBBase.Instance.Invoices.Add(NewInvoice(new DateTime(2025, 11, 1), true, 40));
             object l_Pane = Ui.Pane<object>(l_Frame, "m_ReportPane", "m_TabReports");
             Assert.Equal(DateTime.Today.Year, Ui.Get<NumericUpDown>(l_Pane, "m_YearBox").Value);
+            Assert.Empty(Ui.Get<ListView>(l_Pane, "m_QuartersList").Items);
             Ui.Get<NumericUpDown>(l_Pane, "m_YearBox").Value = 2025;
+            Ui.Click(l_Pane, "OnShow");
             Assert.Equal(new[] { "Q1 100.00", "Q2 0.00", "Q3 0.00", "Q4 40.00", "Total 140.00" },
                 Ui.Get<ListView>(l_Pane, "m_QuartersList").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
         }

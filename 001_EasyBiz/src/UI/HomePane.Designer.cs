@@ -8,8 +8,8 @@ namespace EasyBiz.UI
         {
             this.m_TotalBilledLabel = new System.Windows.Forms.Label();
             this.m_TotalNetLabel = new System.Windows.Forms.Label();
-            this.m_TrailingList = new System.Windows.Forms.ListView();
-            this.m_ProductsList = new System.Windows.Forms.ListView();
+            this.m_TrailingList = new EasyBiz.UI.DetailsList();
+            this.m_ProductsList = new EasyBiz.UI.DetailsList();
             this.SuspendLayout();
             // 
             // m_TotalBilledLabel
@@ -63,7 +63,7 @@ namespace EasyBiz.UI
 
         private System.Windows.Forms.Label m_TotalBilledLabel;
         private System.Windows.Forms.Label m_TotalNetLabel;
-        private System.Windows.Forms.ListView m_TrailingList;
-        private System.Windows.Forms.ListView m_ProductsList;
+        private EasyBiz.UI.DetailsList m_TrailingList;
+        private EasyBiz.UI.DetailsList m_ProductsList;
     }
 }

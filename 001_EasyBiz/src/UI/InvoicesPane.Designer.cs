@@ -99,7 +99,7 @@ namespace EasyBiz.UI
             // 
             // m_AddItemButton
             // 
-            this.m_AddItemButton.Location = new System.Drawing.Point(120, 190);
+            this.m_AddItemButton.Location = new System.Drawing.Point(120, 204);
             this.m_AddItemButton.Name = "m_AddItemButton";
             this.m_AddItemButton.Size = new System.Drawing.Size(100, 23);
             this.m_AddItemButton.Text = "Add an item";
@@ -107,7 +107,7 @@ namespace EasyBiz.UI
             // 
             // m_RemoveItemButton
             // 
-            this.m_RemoveItemButton.Location = new System.Drawing.Point(230, 190);
+            this.m_RemoveItemButton.Location = new System.Drawing.Point(230, 204);
             this.m_RemoveItemButton.Name = "m_RemoveItemButton";
             this.m_RemoveItemButton.Size = new System.Drawing.Size(120, 23);
             this.m_RemoveItemButton.Text = "Remove the item";

@@ -20,9 +20,9 @@ namespace EasyBiz.UI
             this.m_ButtonsPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.m_AddButton = new System.Windows.Forms.Button();
             this.m_DeleteButton = new System.Windows.Forms.Button();
-            this.m_List = new System.Windows.Forms.ListView();
+            this.m_List = new EasyBiz.UI.DetailsList();
             this.m_EditPanel = new System.Windows.Forms.Panel();
-            this.m_RelatedList = new System.Windows.Forms.ListView();
+            this.m_RelatedList = new EasyBiz.UI.DetailsList();
             this.m_RelatedDateColumn = new System.Windows.Forms.ColumnHeader();
             this.m_RelatedProductColumn = new System.Windows.Forms.ColumnHeader();
             this.m_RelatedValueColumn = new System.Windows.Forms.ColumnHeader();
@@ -113,9 +113,9 @@ namespace EasyBiz.UI
         protected System.Windows.Forms.FlowLayoutPanel m_ButtonsPanel;
         private System.Windows.Forms.Button m_AddButton;
         private System.Windows.Forms.Button m_DeleteButton;
-        protected System.Windows.Forms.ListView m_List;
+        protected EasyBiz.UI.DetailsList m_List;
         protected System.Windows.Forms.Panel m_EditPanel;
-        protected System.Windows.Forms.ListView m_RelatedList;
+        protected EasyBiz.UI.DetailsList m_RelatedList;
         private System.Windows.Forms.ColumnHeader m_RelatedDateColumn;
         private System.Windows.Forms.ColumnHeader m_RelatedProductColumn;
         private System.Windows.Forms.ColumnHeader m_RelatedValueColumn;

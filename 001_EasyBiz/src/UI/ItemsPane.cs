@@ -205,6 +205,24 @@ namespace EasyBiz.UI
 
     //**********************************************************************
     /// <summary>
+    /// A list in details view. Under Mono its column headers are lost when its items change while
+    /// it is hidden, as on another tab, so they are laid out again when it is shown.
+    /// </summary>
+    public class DetailsList : ListView
+    {
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                HeaderStyle = ColumnHeaderStyle.None;
+                HeaderStyle = ColumnHeaderStyle.Clickable;
+            }
+        }
+    }
+
+    //**********************************************************************
+    /// <summary>
     /// An amount, with cents, that can only hold a valid value.
     /// </summary>
     public class AmountBox : NumericUpDown

@@ -9,7 +9,7 @@ namespace EasyBiz.UI
             this.m_YearLabel = new System.Windows.Forms.Label();
             this.m_YearBox = new System.Windows.Forms.NumericUpDown();
             this.m_ShowButton = new System.Windows.Forms.Button();
-            this.m_QuartersList = new System.Windows.Forms.ListView();
+            this.m_QuartersList = new EasyBiz.UI.DetailsList();
             ((System.ComponentModel.ISupportInitialize)(this.m_YearBox)).BeginInit();
             this.SuspendLayout();
             // 
@@ -26,7 +26,6 @@ namespace EasyBiz.UI
             this.m_YearBox.Minimum = new decimal(new int[] { 1900, 0, 0, 0 });
             this.m_YearBox.Name = "m_YearBox";
             this.m_YearBox.Size = new System.Drawing.Size(80, 20);
-            this.m_YearBox.ValueChanged += new System.EventHandler(this.OnShow);
             // 
             // m_ShowButton
             // 
@@ -64,6 +63,6 @@ namespace EasyBiz.UI
         private System.Windows.Forms.Label m_YearLabel;
         private System.Windows.Forms.NumericUpDown m_YearBox;
         private System.Windows.Forms.Button m_ShowButton;
-        private System.Windows.Forms.ListView m_QuartersList;
+        private EasyBiz.UI.DetailsList m_QuartersList;
     }
 }

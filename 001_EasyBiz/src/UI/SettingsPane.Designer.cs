@@ -22,7 +22,7 @@ namespace EasyBiz.UI
             this.m_CompanyLogoBox = new System.Windows.Forms.TextBox();
             this.m_BrowseLogoButton = new System.Windows.Forms.Button();
             this.m_PluginsLabel = new System.Windows.Forms.Label();
-            this.m_PluginsList = new System.Windows.Forms.ListView();
+            this.m_PluginsList = new EasyBiz.UI.DetailsList();
             this.m_ConfigureButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -196,7 +196,7 @@ namespace EasyBiz.UI
         private System.Windows.Forms.TextBox m_CompanyLogoBox;
         private System.Windows.Forms.Button m_BrowseLogoButton;
         private System.Windows.Forms.Label m_PluginsLabel;
-        private System.Windows.Forms.ListView m_PluginsList;
+        private EasyBiz.UI.DetailsList m_PluginsList;
         private System.Windows.Forms.Button m_ConfigureButton;
     }
 }
