@@ -3,7 +3,8 @@
 //
 // Usage: PaypalNvpServer.exe PORT USER PWD SIGNATURE DATAFILE
 // DATAFILE: one transaction a line, its fields separated by tabs:
-// timestamp (yyyy-MM-ddTHH:mm:ssZ), type, email, name, transaction id, status, amount, fee, net.
+// timestamp (yyyy-MM-ddTHH:mm:ssZ), type, email, name, transaction id, status, amount, fee, net;
+// lines of another shape, such as a comment, are skipped.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
