@@ -80,6 +80,22 @@ namespace EasyBiz.UI
         }
 
         //--------------------------------------------------------------------
+        /// <summary>
+        /// The IDs that go with a picked customer or product name, empty when the base has none.
+        /// </summary>
+        protected static string CustomerID(string p_Name)
+        {
+            Customer l_Customer = EBBase.Instance.GetCustomerFromName(p_Name);
+            return l_Customer != null ? l_Customer.ID : "";
+        }
+
+        protected static string ProductID(string p_Name)
+        {
+            Product l_Product = EBBase.Instance.GetProductFromName(p_Name);
+            return l_Product != null ? l_Product.ID : "";
+        }
+
+        //--------------------------------------------------------------------
         protected static void ChoicesToBox(ComboBox p_Box, IEnumerable p_Choices)
         {
             p_Box.Items.Clear();

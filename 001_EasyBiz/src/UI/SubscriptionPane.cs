@@ -59,11 +59,9 @@ namespace EasyBiz.UI
             Subscription l_Sub = (Subscription)p_Item;
             l_Sub.Name = m_NameBox.Text;
             l_Sub.Customer = m_CustomerBox.Text;
-            Customer l_Customer = EBBase.Instance.GetCustomerFromName(l_Sub.Customer);
-            l_Sub.CustomerID = l_Customer != null ? l_Customer.ID : "";
+            l_Sub.CustomerID = CustomerID(l_Sub.Customer);
             l_Sub.Product = m_ProductBox.Text;
-            Product l_Product = EBBase.Instance.GetProductFromName(l_Sub.Product);
-            l_Sub.ProductID = l_Product != null ? l_Product.ID : "";
+            l_Sub.ProductID = ProductID(l_Sub.Product);
             SubscriptionStatus l_Status = (SubscriptionStatus)m_StatusBox.SelectedItem;
             if (l_Status != l_Sub.Status)
             {

@@ -60,11 +60,9 @@ namespace EasyBiz.UI
             l_Trans.Fees = (double)m_FeesBox.Value;
             m_NetValueValue.Text = Money(l_Trans.NetValue);
             l_Trans.Customer = m_CustomerBox.Text;
-            Customer l_Customer = EBBase.Instance.GetCustomerFromName(l_Trans.Customer);
-            l_Trans.CustomerID = l_Customer != null ? l_Customer.ID : "";
+            l_Trans.CustomerID = CustomerID(l_Trans.Customer);
             l_Trans.Product = m_ProductBox.Text;
-            Product l_Product = EBBase.Instance.GetProductFromName(l_Trans.Product);
-            l_Trans.ProductID = l_Product != null ? l_Product.ID : "";
+            l_Trans.ProductID = ProductID(l_Trans.Product);
             l_Trans.PaymentGateway = m_PaymentGatewayBox.Text;
             l_Trans.ReccuringPayment = m_ReccuringPaymentBox.Checked;
             l_Trans.Comment = m_CommentBox.Text;
