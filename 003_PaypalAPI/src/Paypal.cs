@@ -117,8 +117,11 @@ namespace PaypalAPI
                         try
                         {
                             string l_Item = l_Counter.ToString();
-                            l_Transaction.UserEmail = l_Dictionary["L_EMAIL" + l_Item];
-                            l_Transaction.UserName = l_Dictionary["L_NAME" + l_Item];
+                            // Email and name are left out of some rows, such as transfers.
+                            if (l_Dictionary.ContainsKey("L_EMAIL" + l_Item))
+                                l_Transaction.UserEmail = l_Dictionary["L_EMAIL" + l_Item];
+                            if (l_Dictionary.ContainsKey("L_NAME" + l_Item))
+                                l_Transaction.UserName = l_Dictionary["L_NAME" + l_Item];
                             l_Transaction.TransactionID = l_Dictionary["L_TRANSACTIONID" + l_Item];
                             l_Transaction.TransactionStatus = l_Dictionary["L_STATUS" + l_Item];
                             l_Transaction.TransactionDate = DateTime.ParseExact(l_Dictionary["L_TIMESTAMP" + l_Item], "yyyy-MM-dd\\THH:mm:ss\\Z", CultureInfo.InvariantCulture);
@@ -127,8 +130,8 @@ namespace PaypalAPI
                             l_Transaction.NetValue = double.Parse(l_Dictionary["L_NETAMT" + l_Item], CultureInfo.InvariantCulture);
                             l_Transaction.TransactionType = l_Dictionary["L_TYPE" + l_Item];
 
-                            // A row missing any field or failing to parse is skipped silently,
-                            // while the count still advances to the next row.
+                            // A row missing any other field or failing to parse is skipped
+                            // silently, while the count still advances to the next row.
                             l_Result.Add(l_Transaction);
                         }
                         catch (System.Exception)

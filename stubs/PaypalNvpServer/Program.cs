@@ -3,7 +3,8 @@
 //
 // Usage: PaypalNvpServer.exe PORT USER PWD SIGNATURE DATAFILE
 // DATAFILE: one transaction a line, its fields separated by tabs:
-// timestamp (yyyy-MM-ddTHH:mm:ssZ), type, email, name, transaction id, status, amount, fee, net;
+// timestamp (yyyy-MM-ddTHH:mm:ssZ), type, email, name, transaction id, status, amount, fee, net,
+// an empty field being left out of the answer;
 // lines of another shape, such as a comment, are skipped.
 using System;
 using System.Collections.Generic;
@@ -96,7 +97,9 @@ namespace PaypalNvpServer
                     {
                         for (int i = 0; i < g_Fields.Length; ++i)
                         {
-                            RetVal.Append("&" + g_Fields[i] + l_Row + "=" + Uri.EscapeDataString(l_Values[i]));
+                            // An empty field is left out, as PayPal leaves out what a row lacks.
+                            if (l_Values[i] != "")
+                                RetVal.Append("&" + g_Fields[i] + l_Row + "=" + Uri.EscapeDataString(l_Values[i]));
                         }
                         ++l_Row;
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using EasyBiz.Api.Base;
@@ -27,7 +28,16 @@ public class BaseTests
         l_Invoice.Items.Add(new InvoiceItem { Name = "Setup", Amount = 2, TotalValue = 150.5f });
         l_Base.Invoices.Add(l_Invoice);
         string l_Path = Ui.NewPath();
-        Assert.True(l_Base.SaveToFile(l_Path));
+        CultureInfo l_Culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+        try
+        {
+            Assert.True(l_Base.SaveToFile(l_Path));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = l_Culture;
+        }
 
         EBBase l_Loaded = new EBBase();
         Assert.True(l_Loaded.LoadFromFile(l_Path));

@@ -67,6 +67,7 @@ public class SettingsTests
         string l_Path = BaseWithPlugins();
         string l_Trace = Traced(delegate
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(l_Installed));
             File.Copy(ExamplePlugin, l_Installed, true);
             MainFrame l_Frame = Ui.NewFrame();
             try
@@ -89,12 +90,13 @@ public class SettingsTests
     }
 
     [Fact]
-    public void AFileThatIsNotAnAssemblyIsSkippedAndSettingsOfAMissingPluginAreIgnored()
+    public void AFileThatIsNotAnAssemblyOrAPluginThatCannotBeCreatedIsSkippedAndSettingsOfAMissingPluginAreIgnored()
     {
         string l_Folder = Path.Combine(Ui.TempDir, Guid.NewGuid().ToString());
         Directory.CreateDirectory(l_Folder);
         File.WriteAllText(Path.Combine(l_Folder, "Broken.dll"), "not an assembly");
         File.Copy(ExamplePlugin, Path.Combine(l_Folder, "ExamplePlugin.dll"));
+        File.Copy(typeof(AbstractPlugin).Assembly.Location, Path.Combine(l_Folder, "AbstractPlugin.dll"));
         EBPluginMgr.Instance.Init(l_Folder);
         Assert.Equal(new[] { "Example plugin" }, EBPluginMgr.Instance.Plugins.Keys);
 
@@ -106,4 +108,8 @@ public class SettingsTests
         Assert.DoesNotContain("Missing", File.ReadAllText(l_Saved));
         EBPluginMgr.Instance.Plugins.Clear();
     }
+}
+
+public abstract class AbstractPlugin : ExamplePlugin.ExamplePlugin
+{
 }

@@ -87,9 +87,6 @@ namespace EasyBiz.UI
             {
                 Transaction l_Trans = new Transaction();
                 l_Trans.FromSubscription(l_Sub);
-                l_Trans.SubscriptionID = l_Sub.ID;
-                l_Trans.CustomerID = l_Sub.CustomerID;
-                l_Trans.ProductID = l_Sub.ProductID;
                 l_Trans.ReccuringPayment = true;
                 EBBase.Instance.Transactions.Add(l_Trans);
                 ToUI();

@@ -95,11 +95,13 @@ namespace EasyBiz.Api.Base
                         object l_Value = l_FieldInfo.GetValue( this );
                         if( l_Value != null )
                         {
-                            // Doubles and dates use the invariant culture so a file written under
-                            // one locale reads back under another, for example 1234.5 and never
-                            // 1234,5.
+                            // Doubles, floats and dates use the invariant culture so a file written
+                            // under one locale reads back under another, for example 1234.5 and
+                            // never 1234,5.
                             if (l_Value.GetType() == typeof(double))
                                 l_FieldValue = ((double)l_Value).ToString( CultureInfo.InvariantCulture );
+                            else if (l_Value.GetType() == typeof(float))
+                                l_FieldValue = ((float)l_Value).ToString( CultureInfo.InvariantCulture );
                             else if (l_Value.GetType() == typeof(DateTime))
                                 l_FieldValue = ((DateTime)l_Value).ToString( CultureInfo.InvariantCulture );
                             else if (l_Value.GetType().BaseType == typeof(Enum))
@@ -142,6 +144,8 @@ namespace EasyBiz.Api.Base
                         {
                             if (l_Value.GetType() == typeof(double))
                                 l_FieldValue = ((double)l_Value).ToString(CultureInfo.InvariantCulture);
+                            else if (l_Value.GetType() == typeof(float))
+                                l_FieldValue = ((float)l_Value).ToString(CultureInfo.InvariantCulture);
                             else if (l_Value.GetType() == typeof(DateTime))
                                 l_FieldValue = ((DateTime)l_Value).ToString(CultureInfo.InvariantCulture);
                             else
@@ -211,13 +215,13 @@ namespace EasyBiz.Api.Base
                 }
             }
 
-            // Only element children are visited; the loop ends at the first sibling that is not an
-            // element, such as a comment or text node.
-            for( XmlElement l_Node = p_Node.FirstChild as XmlElement; l_Node != null; l_Node = l_Node.NextSibling as XmlElement )
+            // Only element children are visited; a comment or text node between them is passed
+            // over.
+            foreach( XmlElement l_Node in p_Node.SelectNodes("*") )
             {
                 if (l_Node.Name == "properties")
                 {
-                    for( XmlElement l_PropertyNode = l_Node.FirstChild as XmlElement; l_PropertyNode != null; l_PropertyNode = l_PropertyNode.NextSibling as XmlElement )
+                    foreach( XmlElement l_PropertyNode in l_Node.SelectNodes("*") )
                     {
                         // Duplicate names in the file keep only the last value.
                         SetCustomProperty( l_PropertyNode.GetAttribute("name"), l_PropertyNode.InnerText );

@@ -75,6 +75,9 @@ namespace EasyBiz.Api.Base
       Product = p_Subscription.Product;
       Customer = p_Subscription.Customer;
       PaymentGateway = p_Subscription.PaymentGateway;
+      CustomerID = p_Subscription.CustomerID;
+      ProductID = p_Subscription.ProductID;
+      SubscriptionID = p_Subscription.ID;
 
       Fees = 0.0;
       PaymentGateway pg = null;

@@ -26,7 +26,7 @@ namespace EasyBiz.Api.Plugin
         public void Init()
         {
             // Creates the plugin and lets it fill in Name, Comment and Active; any failure leaves
-            // the defaults, so the plugin is listed under an empty name.
+            // the defaults, and a type that could not be created keeps a null PluginInstance.
             if (PluginType != null)
             {
                 try

@@ -57,9 +57,11 @@ namespace EasyBiz.Api.Plugin
                             EBPluginInfo l_PluginInfo = new EBPluginInfo();
                             l_PluginInfo.PluginType = l_Type;
                             l_PluginInfo.Init();
-                            // Add throws on a duplicate name, which the empty catch swallows, so
-                            // the first plugin found under a name wins.
-                            Plugins.Add( l_PluginInfo.Name, l_PluginInfo );
+                            // A type that could not be created is left out. Add throws on a
+                            // duplicate name, which the empty catch swallows, so the first plugin
+                            // found under a name wins.
+                            if (l_PluginInfo.PluginInstance != null)
+                                Plugins.Add( l_PluginInfo.Name, l_PluginInfo );
                         }
                         catch (Exception)
                         {
