@@ -27,16 +27,14 @@ namespace EasyBiz
             // Plugins are loaded from the Plugins folder beside the executable.
             EBPluginMgr.Instance.Init(System.Windows.Forms.Application.StartupPath + "\\Plugins");
             foreach (EBPluginInfo i_Plugin in EBPluginMgr.Instance.Plugins.Values)
-                if (i_Plugin.PluginInstance != null)
-                    i_Plugin.PluginInstance.OnAppStart();
+                i_Plugin.PluginInstance.OnAppStart();
         	m_RecentMgr.UpdateMenu(m_recentDocumentsMenuItem);
         }
 
         private void MainFrame_FormClosed(object sender, FormClosedEventArgs e)
         {
             foreach (EBPluginInfo i_Plugin in EBPluginMgr.Instance.Plugins.Values)
-                if (i_Plugin.PluginInstance != null)
-                    i_Plugin.PluginInstance.OnAppClose();
+                i_Plugin.PluginInstance.OnAppClose();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

@@ -71,10 +71,7 @@ namespace EasyBiz.UI
             if (m_PluginsList.SelectedItems.Count > 0)
             {
                 EBPluginInfo l_Plugin = (EBPluginInfo)m_PluginsList.SelectedItems[0].Tag;
-                if (l_Plugin.PluginInstance != null)
-                {
-                    l_Plugin.PluginInstance.EditPluginConfig(l_Plugin);
-                }
+                l_Plugin.PluginInstance.EditPluginConfig(l_Plugin);
                 ToUI();
             }
         }

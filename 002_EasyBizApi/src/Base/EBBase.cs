@@ -354,8 +354,7 @@ namespace EasyBiz.Api.Base
         BasePath = new FileInfo(p_Path);
 
         foreach (EBPluginInfo i_Plugin in EBPluginMgr.Instance.Plugins.Values)
-          if (i_Plugin.PluginInstance != null)
-            i_Plugin.PluginInstance.OnBaseLoad(this);
+          i_Plugin.PluginInstance.OnBaseLoad(this);
       }
       catch (System.Exception)
       {

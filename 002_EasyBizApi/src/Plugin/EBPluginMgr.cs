@@ -85,8 +85,7 @@ namespace EasyBiz.Api.Plugin
                 XmlElement l_SubNode = p_Node.OwnerDocument.CreateElement("plugin");
                 l_SubNode.SetAttribute("name", l_Key);
                 Plugins[l_Key].ToXmlNode(l_SubNode);
-                if (Plugins[l_Key].PluginInstance != null)
-                    Plugins[l_Key].PluginInstance.ToXmlElement(l_SubNode);
+                Plugins[l_Key].PluginInstance.ToXmlElement(l_SubNode);
                 p_Node.AppendChild(l_SubNode);
             }
         }
@@ -108,8 +107,7 @@ namespace EasyBiz.Api.Plugin
                 if (l_PluginName != "" && Plugins.ContainsKey(l_PluginName))
                 {
                     Plugins[l_PluginName].FromXmlNode(l_SubNode);
-                    if (Plugins[l_PluginName].PluginInstance != null)
-                        Plugins[l_PluginName].PluginInstance.FromXMLElement(l_SubNode);
+                    Plugins[l_PluginName].PluginInstance.FromXMLElement(l_SubNode);
                 }
                 else
                 {
