@@ -385,18 +385,15 @@ namespace EasyBiz.Api.Base
                     }
                     else if (l_Field.GetType() == typeof(double))
                     {
-                        double d = (double)l_FieldInfo.GetValue(this);
-                        l_Return = d.ToString( CultureInfo.InvariantCulture );
+                        l_Return = ((double)l_FieldInfo.GetValue(this)).ToString( CultureInfo.InvariantCulture );
                     }
                     else if (l_Field.GetType() == typeof(float))
                     {
-                        float f = (float)l_FieldInfo.GetValue(this);
-                        l_Return = f.ToString( CultureInfo.InvariantCulture );
+                        l_Return = ((float)l_FieldInfo.GetValue(this)).ToString( CultureInfo.InvariantCulture );
                     }
                     else if (l_Field.GetType() == typeof(DateTime))
                     {
-                        DateTime d = (DateTime)l_FieldInfo.GetValue(this);
-                        l_Return = d.ToString(CultureInfo.InvariantCulture);
+                        l_Return = ((DateTime)l_FieldInfo.GetValue(this)).ToString(CultureInfo.InvariantCulture);
                     }
                     else
                     {

@@ -37,7 +37,7 @@ namespace EasyBiz.Api.Base
                 l_YearlyAmount = Value;
                 // The enum value is used as a period length in days; the yearly figure is Value
                 // times 365 divided by it, for example 10 with a period of 30 gives 121.67.
-                l_YearlyAmount *= 365;
+                l_YearlyAmount *= (int)SubscriptionFrequency.Yearly;
                 l_YearlyAmount /= (int)Frequency;
             }
             return l_YearlyAmount;

@@ -52,7 +52,7 @@ namespace EasyBiz.Api.Plugin
                             // GetInterfaceMap throws when the type does not implement IEBPlugin,
                             // so this call acts as the filter that sends other types to the empty
                             // catch.
-                            InterfaceMapping l_Dummy = l_Type.GetInterfaceMap(typeof(IEBPlugin));
+                            l_Type.GetInterfaceMap(typeof(IEBPlugin));
 
                             EBPluginInfo l_PluginInfo = new EBPluginInfo();
                             l_PluginInfo.PluginType = l_Type;
